@@ -34,7 +34,6 @@ public static class GameSettings
 	
 	public static void LoadSetting()
 	{
-		PlayerPrefs.SetInt(kCurrLng,1);
 		if(PlayerPrefs.HasKey(kCurrLng))
 		{
 			// A stored 0 means English; SaveSettings and ChangeLang write the same encoding.
