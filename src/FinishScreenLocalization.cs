@@ -15,6 +15,7 @@ public class FinishScreenLocalization : MonoBehaviour
         // Sprite names are translated entry 21, plus " 1" for the second label.
         fsLbl.SetSprite(scd, Translator.dictionary[21]);
         fsLbl2.SetSprite(scd, Translator.dictionary[21] + " 1");
+        mgBtn.text = Translator.dictionary[4];
 	}
 	
 	void Update () {

@@ -24,6 +24,7 @@ public class HintsScreenLocalization : MonoBehaviour {
 		bSLtr.text = Translator.dictionary[7];
 		bDL.text = Translator.dictionary[8];
 		bSLvl.text = Translator.dictionary[9];
+		bFC.text = Translator.dictionary[10];
 		bBC.text = Translator.dictionary[11];
 	}
 	

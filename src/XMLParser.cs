@@ -15,7 +15,7 @@ public class XMLParser {
 	public XMLParser() {}
 
 	/// <summary>
-	/// Writes only the first three entries of each array, so both arrays need at least three items.
+	/// Writes every entry of the arrays, so el needs at least as many items as rl.
 	/// </summary>
 	public static void SaveXML(string[] rl, string[] el) {
 		var path = Path.Combine(Application.streamingAssetsPath, "answers.xml");
@@ -23,7 +23,7 @@ public class XMLParser {
 		{
 			writer.WriteStartDocument();
 			writer.WriteStartElement(root);	
-			for(int i = 0; i < 3; i++){
+			for(int i = 0; i < rl.Length; i++){
 				writer.WriteStartElement(lvl);	
 				writer.WriteElementString(rus, rl[i]); 
 				writer.WriteElementString(eng, el[i]); 
