@@ -250,7 +250,7 @@ public static class Scenes
 		GameObject window = Make("skipWindow", null);
 		Transform t = window.transform;
 		CSLvlLocaliztion texts = window.AddComponent<CSLvlLocaliztion>();
-		texts.tm = Text("tm", t, 0, 200);
+		texts.tm = Text("skipLbl", t, 0, 200);
 		Text("timer", t, 0, 100).gameObject.AddComponent<CSLvlTimer>();
 		texts.skiptm = Text("skiptm", t, 0, 0);
 		texts.costtm = Text("costtm", t, 0, -60);
