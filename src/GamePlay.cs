@@ -330,16 +330,16 @@ public class GamePlay
 	}
 	
 	/// <summary>
-	/// Rebuilds text only for tiles still visible: answer letters not yet correctly placed, padded
-	/// with random fillers, up to 12 minus the filled slots.
+	/// Rebuilds text only for tiles still visible: answer letters neither correctly placed nor on a
+	/// tile in a wrong slot, padded with random fillers, up to the number of visible tiles.
 	/// </summary>
 	public void Shuffle()
 	{
 		int signsL = 12;
 		
-		foreach (tk2dTextMesh ltr in ansLtrs)
+		foreach (tk2dTextMesh ltr in ltrs)
 		{
-			if(ltr.text != string.Empty)
+			if(!ltr.gameObject.activeInHierarchy)
 				signsL--;	
 		}
 		
@@ -347,10 +347,21 @@ public class GamePlay
 		
 		signsL = 0;
 		
+		// A wrongly placed tile comes back with its letter when the slot is cleared.
+		string wrongLtrs = string.Empty;
+		for(int i = 0; i < answer.Length; i++)
+		{
+			if(correctPlacedLtrs[i] != 1)
+				wrongLtrs += ansLtrs[i].text;
+		}
+		
 		for(int i = 0; i < answer.Length; i++)
 		{
 			if(correctPlacedLtrs[i] != 1)
 			{
+				if(wrongLtrs.IndexOf(answer[i]) >= 0)
+					wrongLtrs = wrongLtrs.Remove(wrongLtrs.IndexOf(answer[i]), 1);
+				else
                 shuffleText[signsL++] = answer[i].ToString();
 			}
 		}

@@ -88,6 +88,27 @@ public class PlayTests : GameTest
 		Assert.Equal(11, tiles.Count);
 		foreach(char letter in answer.Substring(1))
 			Assert.True(tiles.Remove(letter.ToString()));
+
+		Tap("bHints");
+		Tap("bDL");
+		Player.Run(0.5f);
+		Spell(answer.Substring(1, 1));
+		Tap("bShuffle");
+		Assert.Equal(answer.Remove(1, 1).OrderBy(c => c), string.Concat(Tiles()).OrderBy(c => c));
+	}
+
+	[Fact]
+	public void ShuffleLeavesALongWordSolvableAfterWrongLetters()
+	{
+		GameSettings.currLvl = 37;
+		Play();
+		string answer = Translator.answers[36];
+		for(int i = 0; i < answer.Length - 1; i++)
+			Spell(Tiles().First(letter => letter != answer[i].ToString()));
+		Tap("bShuffle");
+		Tap("btnDel");
+		Spell(answer);
+		Assert.True(Shown("wsLbl"));
 	}
 
 	[Fact]
