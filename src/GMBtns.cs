@@ -129,6 +129,7 @@ public class GMBtns : MonoBehaviour
 			yield return wLoader;
 	
 			GameSettings.lvlTexts[i] = wLoader.texture;
+			wLoader.Dispose();
 		}
 
 	}

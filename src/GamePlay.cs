@@ -51,8 +51,9 @@ public class GamePlay
 	
 	public bool CanSkip()
 	{
-		// Passes the current time as text; ConvertDate also updates date and may set skipTimer.
-		return GameSettings.ConvertDate(System.DateTime.Now.ToString());
+		// Passes the current time as day/month/year hour:minute:second text, the widths ConvertDate reads;
+		// ConvertDate also updates date and may set skipTimer.
+		return GameSettings.ConvertDate(System.DateTime.Now.ToString("dd/MM/yyyy H:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
 	}
 	
 	public static GamePlay Instance

@@ -235,7 +235,7 @@ public static class GameSettings
 				
 				return false;
 			}
-			else if(todM - lasM == 1)
+			else if(todM - lasM == 1 && todD == 1 && lasD == System.DateTime.DaysInMonth(lasH, lasM))
 			{
 				min = 60 * 24;
 				
@@ -252,7 +252,7 @@ public static class GameSettings
 			}
 		}
 		
-		// Any other gap between todM and lasM allows the skip.
+		// Any other gap between the dates allows the skip, a month change too unless it is overnight.
 		date = d;
 		return true;
 	}

@@ -46,6 +46,7 @@ public class GameSettingsLoader : MonoBehaviour {
 			WWW wLoader = new WWW (path);
 			yield return wLoader;
 			GameSettings.lvlTexts[i] = wLoader.texture;
+			wLoader.Dispose();
 		}
 	}
 }

@@ -44,5 +44,6 @@ public class ImagesManager : MonoBehaviour {
 		yield return wLoader;
 		// Index runs from 1 to 4, matching the file names, so slot index - 1 is used.
 		GameSettings.lvlTexts[index - 1] = wLoader.texture;
+		wLoader.Dispose();
 	}
 }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Only the first slot of the five is filled, so logging the other entries reads null elements.
+/// Only the first slot of the five is filled; the empty slots are not logged.
 /// </summary>
 public static class Randomizer {
 	public static void GenerateLetters(string ans){
@@ -10,7 +10,8 @@ public static class Randomizer {
 		lttrs [0] = new RndLtr("B", true);
 
 		foreach (RndLtr l in lttrs) {
-			Debug.Log (l.ltr);
+			if (l != null)
+				Debug.Log (l.ltr);
 		}
 	}
 }

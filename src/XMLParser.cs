@@ -18,7 +18,7 @@ public class XMLParser {
 	/// Writes every entry of the arrays, so el needs at least as many items as rl.
 	/// </summary>
 	public static void SaveXML(string[] rl, string[] el) {
-		var path = Path.Combine(Application.streamingAssetsPath, "answers.xml");
+		var path = Path.Combine(Application.dataPath, "Resources/answers.xml");
 		using(XmlWriter writer = XmlWriter.Create(path)) 			
 		{
 			writer.WriteStartDocument();

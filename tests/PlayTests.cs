@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -178,6 +179,20 @@ public class PlayTests : GameTest
 
 	[Fact]
 	public void SkipOnceADayThenTheSkipWindow()
+	{
+		CultureInfo culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("ru-RU");
+		try
+		{
+			SkipTwice();
+		}
+		finally
+		{
+			CultureInfo.CurrentCulture = culture;
+		}
+	}
+
+	static void SkipTwice()
 	{
 		Play();
 		Tap("bHints");

@@ -10,7 +10,7 @@ public class RuleTests : GameTest
 		GameSettings.currLvl = 20;
 		GameSettings.coins = 40;
 		GameSettings.ads = false;
-		GameSettings.date = "12/14/2026 10:00:00";
+		GameSettings.date = "14/12/2026 10:00:00";
 		GameSettings.SaveSettings();
 
 		GameSettings.currLvl = 1;
@@ -24,7 +24,7 @@ public class RuleTests : GameTest
 		Assert.Equal(20, GameSettings.currLvl);
 		Assert.Equal(40, GameSettings.coins);
 		Assert.False(GameSettings.ads);
-		Assert.Equal("12/14/2026 10:00:00", GameSettings.date);
+		Assert.Equal("14/12/2026 10:00:00", GameSettings.date);
 		Assert.True(_AdMob.showInterstitial);
 	}
 
@@ -32,42 +32,50 @@ public class RuleTests : GameTest
 	public void ConvertDateAllowsOneSkipADay()
 	{
 		Play();
-		Assert.True(GameSettings.ConvertDate("12/14/2026 10:00:00"));
-		Assert.Equal("12/14/2026 10:00:00", GameSettings.date);
-		Assert.True(GameSettings.ConvertDate("12/18/2026 09:00:00"));
+		Assert.True(GameSettings.ConvertDate("14/12/2026 10:00:00"));
+		Assert.Equal("14/12/2026 10:00:00", GameSettings.date);
+		Assert.True(GameSettings.ConvertDate("18/12/2026 9:00:00"));
 
-		GameSettings.date = "12/14/2026 10:00:00";
-		Assert.False(GameSettings.ConvertDate("12/14/2026 12:30:00"));
+		GameSettings.date = "14/12/2026 10:00:00";
+		Assert.False(GameSettings.ConvertDate("14/12/2026 12:30:00"));
 		Assert.Equal(1290, GamePlay.Instance.skipTimer);
-		Assert.Equal("12/14/2026 10:00:00", GameSettings.date);
+		Assert.Equal("14/12/2026 10:00:00", GameSettings.date);
 
-		GameSettings.date = "12/13/2026 20:00:00";
-		Assert.False(GameSettings.ConvertDate("12/14/2026 10:00:00"));
+		GameSettings.date = "30/11/2026 20:00:00";
+		Assert.False(GameSettings.ConvertDate("01/12/2026 10:00:00"));
 		Assert.Equal(600, GamePlay.Instance.skipTimer);
-		GameSettings.date = "12/13/2026 10:00:00";
-		Assert.True(GameSettings.ConvertDate("12/14/2026 11:00:00"));
+		GameSettings.date = "30/11/2026 10:00:00";
+		Assert.True(GameSettings.ConvertDate("01/12/2026 11:00:00"));
+		GameSettings.date = "15/11/2026 20:00:00";
+		Assert.True(GameSettings.ConvertDate("01/12/2026 10:00:00"));
+	}
+
+	[Fact]
+	public void RandomizerLogsItsLetters()
+	{
+		Assert.Contains("B", Output(() => Randomizer.GenerateLetters("SUN")));
 	}
 
 	[Fact]
 	public void SavedAnswersLoadBackWhole()
 	{
 		Open("GameMenu");
-		XMLParser.SaveXML(Translator.answRus, Translator.answEng);
-		string saved = Path.Combine(Application.streamingAssetsPath, "answers.xml");
 		string resource = Path.Combine(System.AppContext.BaseDirectory, "Resources", "answers.xml");
 		string original = File.ReadAllText(resource);
 		try
 		{
-			File.Copy(saved, resource, true);
-			string[] rus = new string[156], eng = new string[156];
-			XMLParser.LoadXML(ref rus, ref eng);
-			Assert.Equal(Translator.answRus, rus);
-			Assert.Equal(Translator.answEng, eng);
+			string[] rus = (string[])Translator.answRus.Clone(), eng = (string[])Translator.answEng.Clone();
+			rus[155] = "ЗАКАТ";
+			eng[155] = "SUNSET";
+			XMLParser.SaveXML(rus, eng);
+			string[] loadedRus = new string[156], loadedEng = new string[156];
+			XMLParser.LoadXML(ref loadedRus, ref loadedEng);
+			Assert.Equal(rus, loadedRus);
+			Assert.Equal(eng, loadedEng);
 		}
 		finally
 		{
 			File.WriteAllText(resource, original);
-			File.Delete(saved);
 		}
 	}
 }

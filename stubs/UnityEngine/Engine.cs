@@ -8,6 +8,8 @@ namespace UnityEngine
 {
 	public static class Application
 	{
+		public static string dataPath { get { return AppContext.BaseDirectory; } }
+
 		public static string streamingAssetsPath { get { return Path.Combine(AppContext.BaseDirectory, "StreamingAssets"); } }
 
 		public static string loadedLevelName { get; internal set; }
@@ -77,9 +79,10 @@ namespace UnityEngine
 	}
 
 	/// <summary>
-	/// Reads the file at once; the texture is null when there is no such file.
+	/// Reads the file at once; the texture is null when there is no such file. Dispose has nothing
+	/// to release here.
 	/// </summary>
-	public class WWW
+	public class WWW : IDisposable
 	{
 		public Texture2D texture;
 
@@ -88,6 +91,10 @@ namespace UnityEngine
 			string path = url.StartsWith("file://") ? url.Substring(7) : url;
 			if(File.Exists(path))
 				texture = new Texture2D { name = path };
+		}
+
+		public void Dispose()
+		{
 		}
 	}
 
