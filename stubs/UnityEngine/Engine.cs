@@ -10,7 +10,7 @@ namespace UnityEngine
 	{
 		public static string dataPath { get { return AppContext.BaseDirectory; } }
 
-		public static string streamingAssetsPath { get { return Path.Combine(AppContext.BaseDirectory, "StreamingAssets"); } }
+		public static string streamingAssetsPath { get { return Path.Combine(dataPath, "StreamingAssets"); } }
 
 		public static string loadedLevelName { get; internal set; }
 
@@ -72,7 +72,7 @@ namespace UnityEngine
 		/// </summary>
 		public static Object Load(string path)
 		{
-			string dir = Path.Combine(AppContext.BaseDirectory, "Resources");
+			string dir = Path.Combine(Application.dataPath, "Resources");
 			string[] files = Directory.Exists(dir) ? Directory.GetFiles(dir, path + ".*") : new string[0];
 			return files.Length == 0 ? null : new TextAsset { name = path, text = File.ReadAllText(files[0]) };
 		}
