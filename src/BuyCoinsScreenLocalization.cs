@@ -25,26 +25,26 @@ public class BuyCoinsScreenLocalization : MonoBehaviour
         // language's text.
         scd = tk2dSystem.LoadResourceByName<tk2dSpriteCollectionData>("gwSC");
 
-        lbl.SetSprite(scd, Translator.dictionary[12]);
+        lbl.SetSprite(scd, Translator.dictionary[Translator.bcsLbl]);
         lbl.Build();
 
         // The second label uses the same name with " 1" appended.
-        lbl2.SetSprite(scd, Translator.dictionary[12] + " 1");
+        lbl2.SetSprite(scd, Translator.dictionary[Translator.bcsLbl] + " 1");
         lbl2.Build();
 
-        // Amounts are fixed in code. Only the unit word, entry 13, is translated.
-        bbc600.text = "600 " + Translator.dictionary[13];
-        bbc1300.text = "1300 " + Translator.dictionary[13];
-        bbc3500.text = "3500 " + Translator.dictionary[13];
-        bbc8000.text = "8000 " + Translator.dictionary[13];
-        bbc20000.text = "20000 " + Translator.dictionary[13];
+        // Amounts are fixed in code. Only the unit word, bcsCoins, is translated.
+        bbc600.text = "600 " + Translator.dictionary[Translator.bcsCoins];
+        bbc1300.text = "1300 " + Translator.dictionary[Translator.bcsCoins];
+        bbc3500.text = "3500 " + Translator.dictionary[Translator.bcsCoins];
+        bbc8000.text = "8000 " + Translator.dictionary[Translator.bcsCoins];
+        bbc20000.text = "20000 " + Translator.dictionary[Translator.bcsCoins];
 
-        // Entries 14 to 18 follow the same pack order as the amounts above.
-        bbc600c.text = Translator.dictionary[14];
-        bbc1300c.text = Translator.dictionary[15];
-        bbc3500c.text = Translator.dictionary[16];
-        bbc8000c.text = Translator.dictionary[17];
-        bbc20000c.text = Translator.dictionary[18];
+        // The prices c600 to c20000 follow the same pack order as the amounts above.
+        bbc600c.text = Translator.dictionary[Translator.c600];
+        bbc1300c.text = Translator.dictionary[Translator.c1300];
+        bbc3500c.text = Translator.dictionary[Translator.c3500];
+        bbc8000c.text = Translator.dictionary[Translator.c8000];
+        bbc20000c.text = Translator.dictionary[Translator.c20000];
     }
 
     void Update()

@@ -9,10 +9,10 @@ public class CSLvlLocaliztion : MonoBehaviour
 	// Use this for initialization
 	void Start () 
     {
-        tm.text = Translator.dictionary[26];
-        // Reuses entry 14, the same text as the 600-coin pack.
-        costtm.text = Translator.dictionary[14];
-        skiptm.text = Translator.dictionary[27];
+        tm.text = Translator.dictionary[Translator.cslvl];
+        // Reuses c600, the price of the 600-coin pack.
+        costtm.text = Translator.dictionary[Translator.c600];
+        skiptm.text = Translator.dictionary[Translator.csBtn];
 	}
 	
 	// Update is called once per frame

@@ -12,10 +12,10 @@ public class FinishScreenLocalization : MonoBehaviour
     {
         scd = tk2dSystem.LoadResourceByName<tk2dSpriteCollectionData>("gwSC");
 
-        // Sprite names are translated entry 21, plus " 1" for the second label.
-        fsLbl.SetSprite(scd, Translator.dictionary[21]);
-        fsLbl2.SetSprite(scd, Translator.dictionary[21] + " 1");
-        mgBtn.text = Translator.dictionary[4];
+        // Sprite names are the translated fsLbl, plus " 1" for the second label.
+        fsLbl.SetSprite(scd, Translator.dictionary[Translator.fsLbl]);
+        fsLbl2.SetSprite(scd, Translator.dictionary[Translator.fsLbl] + " 1");
+        mgBtn.text = Translator.dictionary[Translator.btnMG];
 	}
 	
 	void Update () {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Fills the hints window with localized texts; dictionary entry 6 names a sprite, and the same
+/// Fills the hints window with localized texts; the hsLbl entry names a sprite, and the same
 /// name plus " 1" names a second sprite.
 /// </summary>
 public class HintsScreenLocalization : MonoBehaviour {
@@ -17,15 +17,15 @@ public class HintsScreenLocalization : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		scd = tk2dSystem.LoadResourceByName<tk2dSpriteCollectionData>("gwSC");
-		lbl.SetSprite(scd, Translator.dictionary[6]);
+		lbl.SetSprite(scd, Translator.dictionary[Translator.hsLbl]);
 		lbl.Build();
-		lbl2.SetSprite(scd, Translator.dictionary[6] + " 1");
+		lbl2.SetSprite(scd, Translator.dictionary[Translator.hsLbl] + " 1");
 		lbl2.Build();
-		bSLtr.text = Translator.dictionary[7];
-		bDL.text = Translator.dictionary[8];
-		bSLvl.text = Translator.dictionary[9];
-		bFC.text = Translator.dictionary[10];
-		bBC.text = Translator.dictionary[11];
+		bSLtr.text = Translator.dictionary[Translator.hsBtnSLtr];
+		bDL.text = Translator.dictionary[Translator.hsBtnDL];
+		bSLvl.text = Translator.dictionary[Translator.hsBtnSLvl];
+		bFC.text = Translator.dictionary[Translator.hsBtnFC];
+		bBC.text = Translator.dictionary[Translator.hsBtnBC];
 	}
 	
 	// Update is called once per frame

@@ -11,8 +11,8 @@ public class MGBtns : MonoBehaviour {
 	}
 
 	private void onDT(){
-		// Dictionary entry 25 is opened as a URL, so it follows the chosen language.
-		Application.OpenURL (Translator.dictionary[25]);
+		// The urlDT entry is opened as a URL, so it follows the chosen language.
+		Application.OpenURL (Translator.dictionary[Translator.urlDT]);
 	}
 
 	private void onFTC(){

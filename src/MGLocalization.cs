@@ -16,13 +16,13 @@ public class MGLocalization : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Dictionary entries 22 to 24 are the window texts; the os object is shown only for the
+	/// The mgLbl, mgDT and mgFTC entries are the window texts; the os object is shown only for the
 	/// Russian interface.
 	/// </summary>
 	private void UpdateMGwin() {
-		mgLbl.text = Translator.dictionary[22];
-		dttm.text = Translator.dictionary[23];
-		ftctm.text = Translator.dictionary[24];
+		mgLbl.text = Translator.dictionary[Translator.mgLbl];
+		dttm.text = Translator.dictionary[Translator.mgDT];
+		ftctm.text = Translator.dictionary[Translator.mgFTC];
 		if(GameSettings.isEng){
 			os.SetActive(false);
 		}else{

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Dictionary entry 19 names the label sprite; the same name plus " 1" is the second label.
+/// The wsLbl entry names the label sprite; the same name plus " 1" is the second label.
 /// </summary>
 public class WinScreenLocalization : MonoBehaviour {
 	private tk2dSpriteCollectionData scd;
@@ -12,11 +12,11 @@ public class WinScreenLocalization : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		scd = tk2dSystem.LoadResourceByName<tk2dSpriteCollectionData>("gwSC");
-		wsLbl.SetSprite(scd, Translator.dictionary[19]);
+		wsLbl.SetSprite(scd, Translator.dictionary[Translator.wsLbl]);
 		wsLbl.Build();
-		wsLbl2.SetSprite(scd, Translator.dictionary[19] + " 1");
+		wsLbl2.SetSprite(scd, Translator.dictionary[Translator.wsLbl] + " 1");
 		wsLbl2.Build();
-		wsbtn.text = Translator.dictionary[20];
+		wsbtn.text = Translator.dictionary[Translator.wsNL];
 	}
 	
 	// Update is called once per frame
