@@ -26,7 +26,7 @@ public class AnswerGenerator : MonoBehaviour
         CreateLetters();
 
        // Level 156 sets up fs instead of ws.
-       if(GameSettings.currLvl != 156)
+       if(GameSettings.currLvl != GameSettings.lvls)
        {
             GamePlay.Instance.SetupWS(ws);
        }

@@ -35,7 +35,7 @@ public class ImagesManager : MonoBehaviour {
 	IEnumerator UpdtPctrs(int index) {
 		// Below level 156 the next level is preloaded; at 156 and above the current level is
 		// reloaded.
-		if(GameSettings.currLvl < 156){
+		if(GameSettings.currLvl < GameSettings.lvls){
 			path = Path.Combine (Application.streamingAssetsPath, "Lvlz/lvl" + (GameSettings.currLvl + 1) + "/"+ index +".jpg");
 		}else{
 			path = Path.Combine (Application.streamingAssetsPath, "Lvlz/lvl" + GameSettings.currLvl + "/"+ index  +".jpg");
