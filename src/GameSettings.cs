@@ -153,10 +153,7 @@ public static class GameSettings
 	/// </summary>
 	public static bool ConvertDate(string today)
 	{
-		string d = today;
-
-
-		int todD,lasD,todM,lasM,todH,lasH,todm,lasm,h,m;
+		int todD,lasD,todM,lasM,todY,lasY,todH,lasH,todMin,lasMin;
 		string todS = today;
 
 
@@ -173,7 +170,7 @@ public static class GameSettings
 	
 			if(lasD < todD)
 			{	
-				date = d;
+				date = today;
 				return true;
 			}
 			
@@ -182,21 +179,21 @@ public static class GameSettings
 			int.TryParse(lasDate.Remove(lasDate.IndexOf("/")),out lasM);
 			lasDate = lasDate.Remove(0,3);
 			
-			int.TryParse(todS.Remove(todS.IndexOf(" ")),out todH);
+			int.TryParse(todS.Remove(todS.IndexOf(" ")),out todY);
 			todS = todS.Remove(0,5);	
 			
-			int.TryParse(lasDate.Remove(lasDate.IndexOf(" ")),out lasH);
+			int.TryParse(lasDate.Remove(lasDate.IndexOf(" ")),out lasY);
 			lasDate = lasDate.Remove(0,5);	
 			
-			if(lasH < todH)
+			if(lasY < todY)
 			{
-				date = d;
+				date = today;
 				return true;	
 			}
 			
-			int.TryParse(todS.Remove(todS.IndexOf(":")),out todm);
+			int.TryParse(todS.Remove(todS.IndexOf(":")),out todH);
 			
-			if(todm >= 10)
+			if(todH >= 10)
 			{
 				todS = todS.Remove(0,3);
 			}
@@ -205,9 +202,9 @@ public static class GameSettings
 				todS = todS.Remove(0,2);	
 			}
 			
-			int.TryParse(lasDate.Remove(lasDate.IndexOf(":")),out lasm);
+			int.TryParse(lasDate.Remove(lasDate.IndexOf(":")),out lasH);
 			
-			if(lasm >= 10)
+			if(lasH >= 10)
 			{
 				lasDate = lasDate.Remove(0,3);
 			}
@@ -216,10 +213,10 @@ public static class GameSettings
 				lasDate = lasDate.Remove(0,2);	
 			}
 			
-			int.TryParse(todS.Remove(todS.IndexOf(":")),out h);
+			int.TryParse(todS.Remove(todS.IndexOf(":")),out todMin);
 			todS = todS.Remove(0,3);
 			
-			int.TryParse(lasDate.Remove(lasDate.IndexOf(":")),out m);
+			int.TryParse(lasDate.Remove(lasDate.IndexOf(":")),out lasMin);
 			lasDate = lasDate.Remove(0,3);
 			
 			int min;
@@ -228,21 +225,21 @@ public static class GameSettings
 			{
 				min = 60 * 24;
 			
-				// Example: lasm 10, m 5, todm 12, h 0 gives 1440 − (720 − 605) = 1325.
-				min -= todm * 60 + h - (lasm * 60 + m);
+				// Example: lasH 10, lasMin 5, todH 12, todMin 0 gives 1440 − (720 − 605) = 1325.
+				min -= todH * 60 + todMin - (lasH * 60 + lasMin);
 				
 				GamePlay.Instance.skipTimer = min;
 				
 				return false;
 			}
-			else if(todM - lasM == 1 && todD == 1 && lasD == System.DateTime.DaysInMonth(lasH, lasM))
+			else if(todM - lasM == 1 && todD == 1 && lasD == System.DateTime.DaysInMonth(lasY, lasM))
 			{
 				min = 60 * 24;
 				
-				// Example: lasm 23, m 0, todm 1, h 0 gives 60 + 60 = 120, so skipTimer is 1320.
-				min -=  lasm * 60 + m;
+				// Example: lasH 23, lasMin 0, todH 1, todMin 0 gives 60 + 60 = 120, so skipTimer is 1320.
+				min -=  lasH * 60 + lasMin;
 		
-				min +=  todm * 60 + h;
+				min +=  todH * 60 + todMin;
 				
 				if(min < 24* 60)
 				{
@@ -253,7 +250,7 @@ public static class GameSettings
 		}
 		
 		// Any other gap between the dates allows the skip, a month change too unless it is overnight.
-		date = d;
+		date = today;
 		return true;
 	}
 }
