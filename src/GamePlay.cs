@@ -75,7 +75,7 @@ public class GamePlay
 		// Needs a scene object named answer with an AnswerGenerator.
 		ag = GameObject.Find("answer").GetComponent<AnswerGenerator>();
 		
-		Debug.Log(Translator.answers[GameSettings.currLvl - 1].ToString());
+		Debug.Log(Translator.answers[GameSettings.currLvl - 1]);
 		
 		// Answer slots, correctPlacedLtrs and shownLtrs have one entry per answer letter.
 		ansLtrs = new tk2dTextMesh[Translator.answers[GameSettings.currLvl - 1].Length];

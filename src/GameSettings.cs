@@ -37,7 +37,7 @@ public static class GameSettings
 		if(PlayerPrefs.HasKey(kCurrLng))
 		{
 			// A stored 0 means English; SaveSettings and ChangeLang write the same encoding.
-			isEng = PlayerPrefs.GetInt(kCurrLng) == 0 ? true : false;
+			isEng = PlayerPrefs.GetInt(kCurrLng) == 0;
 		}
 		
 		if(isEng)
@@ -64,7 +64,7 @@ public static class GameSettings
 		if(PlayerPrefs.HasKey(kADS))
 		{
 			// A stored 0 means ads are on, the same as SaveSettings writes.
-			ads = PlayerPrefs.GetInt(kADS) == 0 ? true : false;
+			ads = PlayerPrefs.GetInt(kADS) == 0;
 		}
 		
 		if(PlayerPrefs.HasKey(kDate))

@@ -36,9 +36,8 @@ public class PicAnimation : MonoBehaviour {
 		Debug.Log ("PicAniStart");
 		bpTrans = transform;
 		// The picture always starts at the local origin, at depth -3.
-		startPos = finishPos = startPos = finishPos = bpTrans.localPosition = new Vector3 (0f, 0f, -3);
-		finishScale = startScale = startScale = finishScale = bpTrans.localScale;
-		bpTrans.localScale = finishScale = startScale;
+		startPos = finishPos = bpTrans.localPosition = new Vector3 (0f, 0f, -3);
+		finishScale = startScale = bpTrans.localScale;
 		// Target scale is start scale plus the offsets, for example 1 + 0.505 = 1.505 on the 1x
 		// platform.
 		finishScale.x += xOffset;

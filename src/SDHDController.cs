@@ -9,7 +9,7 @@ public class SDHDController : MonoBehaviour {
 		} else {
 			tk2dSystem.CurrentPlatform = "1x";
 		}
-		float ratio = (float) Screen.width / (float) Screen.height;
+		float ratio = (float) Screen.width / Screen.height;
 		// Scale is relative to 4:3; a 16:9 landscape screen gives 1.778 / 0.75 = 2.37.
 		GameSettings.scale = ratio / (3f / 4f);
 		StartCoroutine(WaitForSec());
