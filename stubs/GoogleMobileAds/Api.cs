@@ -1,5 +1,5 @@
 // Stand-in for the ad plugin's interstitial and request: the interstitial hands each call to the
-// client that the first commit's GoogleMobileAdsClientFactory gives, and raises what it reports.
+// client that GoogleMobileAdsClientFactory gives, and raises what it reports.
 using System;
 using GoogleMobileAds.Common;
 
