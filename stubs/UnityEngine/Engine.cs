@@ -88,9 +88,8 @@ namespace UnityEngine
 
 		public WWW(string url)
 		{
-			string path = url.StartsWith("file://") ? url.Substring(7) : url;
-			if(File.Exists(path))
-				texture = new Texture2D { name = path };
+			if(File.Exists(url))
+				texture = new Texture2D { name = url };
 		}
 
 		public void Dispose()
